@@ -28,7 +28,7 @@ namespace DlgManagerNS
         }
         
 
-        protected DlgHotSpotSettingsResult ShowDialog()
+        public DlgHotSpotSettingsResult ShowDialog()
         {
             _dlgManager.ShowDialog();
             return _parameter.Result;
