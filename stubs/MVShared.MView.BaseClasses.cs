@@ -148,19 +148,21 @@ namespace MVShared.MView.BaseClasses
             foreach (VMLPageBase page in _initialisedPages)
                 if (page.OnQueryIsModified() && !page.OnApply())
                     return false;
-            foreach (VMLPageBase page in _initialisedPages)
-                page.OnOK();
-            OnRealizeClose(WizCloseState.ApplyOK);
-            return true;
+            return CloseWithOK(WizCloseState.ApplyOK);
         }
 
         public virtual bool ImformCmdReqFinish()
         {
             if (ActivePage != null && !ActivePage.OnFinish())
                 return false;
+            return CloseWithOK(WizCloseState.Finish);
+        }
+
+        private bool CloseWithOK(WizCloseState closedState)
+        {
             foreach (VMLPageBase page in _initialisedPages)
                 page.OnOK();
-            OnRealizeClose(WizCloseState.Finish);
+            OnRealizeClose(closedState);
             return true;
         }
 
