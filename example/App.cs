@@ -28,13 +28,7 @@ namespace Example
 
         protected override void OnStartup(StartupEventArgs e)
         {
-            var hotSpot = new DlgHotSpotSettings(null);
-            hotSpot.SetInformation("HotSpot", "Bitte das Passwort des HotSpots eingeben.");
-            DlgHotSpotSettingsResult hotSpotResult = DlgHotSpotSettingsResult.None;
-            if (hotSpot.Init())
-                hotSpotResult = hotSpot.ShowDialog();
-            hotSpot.Cleanup();
-            MessageBox.Show("HotSpot: " + hotSpotResult);
+            MessageBox.Show("HotSpot: " + DlgHotSpotSettings.Show(null));
 
             RunDialog(new DlgRouterWiringImagesParameter());
 

@@ -28,7 +28,7 @@ namespace DlgManagerNS
         }
         
 
-        public DlgHotSpotSettingsResult ShowDialog()
+        protected DlgHotSpotSettingsResult ShowDialog()
         {
             _dlgManager.ShowDialog();
             return _parameter.Result;
