@@ -44,7 +44,6 @@ namespace MVShared.MView
         private readonly Frame _frame = new Frame { NavigationUIVisibility = NavigationUIVisibility.Hidden };
         private readonly Dictionary<NavigBottomBtnID, Button> _buttons = new Dictionary<NavigBottomBtnID, Button>();
         private readonly StackPanel _buttonBar = new StackPanel { Orientation = Orientation.Horizontal, HorizontalAlignment = HorizontalAlignment.Right };
-        private VPageBackStackInfoStack _backStack;
         private bool _closing;
 
         public Window Window { get; } = new Window();
@@ -93,9 +92,9 @@ namespace MVShared.MView
             return _frame.Navigate(view);
         }
 
+        /// <summary>The window shows no back stack, so the stack handed on is not kept.</summary>
         public bool OnSetStack(VPageBackStackInfoStack stack, VMLPageBase actPage)
         {
-            _backStack = stack;
             return true;
         }
 
