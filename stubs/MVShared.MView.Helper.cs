@@ -11,11 +11,7 @@ namespace MVShared.MView.Helper
         CommitButton,
         ApplyButton,
         FinishButton,
-        CancelButton,
-        next = CommitButton,
-        apply = ApplyButton,
-        ok = FinishButton,
-        cancel = CancelButton
+        CancelButton
     }
 
     public class NavigBottomParameter

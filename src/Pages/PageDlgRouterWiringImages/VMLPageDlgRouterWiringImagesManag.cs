@@ -1,7 +1,7 @@
 /*
  * Manages a single-page dialog that shows the router wiring picture page. Create adds the one page
  * and reads the dialog parameter from the factory. Only when that parameter has the expected type
- * does it hide the cancel, apply, next and ok bottom buttons, and then it activates the page.
+ * does it hide the cancel, apply, commit and finish bottom buttons, and then it activates the page.
  * Apply/ok, cancel and finish requests all go through the base cancel handling. View, back stack,
  * close and button requests are passed on to the main view logic.
  */
@@ -34,15 +34,13 @@ namespace DlgManagerNS.Pages.PageDlgRouterWiringImages
         {
             bool active = false;
 
-            VMLPageDlgRouterWiringImages pageWiring4 = new VMLPageDlgRouterWiringImages();
+            VMLPageDlgRouterWiringImages pageWiring = new VMLPageDlgRouterWiringImages();
             // The page reports its lifecycle callbacks to _PM, so the manager is set before the
             // page is added.
-            pageWiring4._PM = this;
-            AddPage(pageWiring4, (int)(EDlgRouterWiringImagesPage.PageRouterWiringImages));
+            pageWiring._PM = this;
+            AddPage(pageWiring, (int)EDlgRouterWiringImagesPage.PageRouterWiringImages);
 
-            DlgRouterWiringImagesParameter para = _ivmFactory.GetParameter()
-                                                    as DlgRouterWiringImagesParameter;
-            _para = para;
+            _para = _ivmFactory.GetParameter() as DlgRouterWiringImagesParameter;
 
             if (_para != null)
                 ConfigureButtons();
@@ -57,13 +55,13 @@ namespace DlgManagerNS.Pages.PageDlgRouterWiringImages
         {
             // One parameter object, collapsed and with all three flags false, is reused for all
             // four buttons.
-            NavigBottomParameter cancelBPara = new NavigBottomParameter(
+            NavigBottomParameter collapsedBPara = new NavigBottomParameter(
                                     null, Visibility.Collapsed, false, false, false);
 
-            OnRealizeBottomButton(NavigBottomBtnID.cancel, cancelBPara);
-            OnRealizeBottomButton(NavigBottomBtnID.apply, cancelBPara);
-            OnRealizeBottomButton(NavigBottomBtnID.next, cancelBPara);
-            OnRealizeBottomButton(NavigBottomBtnID.ok, cancelBPara);
+            OnRealizeBottomButton(NavigBottomBtnID.CancelButton, collapsedBPara);
+            OnRealizeBottomButton(NavigBottomBtnID.ApplyButton, collapsedBPara);
+            OnRealizeBottomButton(NavigBottomBtnID.CommitButton, collapsedBPara);
+            OnRealizeBottomButton(NavigBottomBtnID.FinishButton, collapsedBPara);
         }
 
         /// <summary>
@@ -100,8 +98,8 @@ namespace DlgManagerNS.Pages.PageDlgRouterWiringImages
         }
         public override bool PageCalledOnBack(VMLPageBase page)
         {
-            // Both branches give false, so back navigation is never allowed.
-            return (page == null) ? false : false;
+            // Back navigation is never allowed.
+            return false;
         }
         public override bool PageCalledOnFinish(VMLPageBase page)
         {
@@ -172,9 +170,9 @@ namespace DlgManagerNS.Pages.PageDlgRouterWiringImages
         /// </summary>
         public override bool OnRealizePageBackStackView(Stack pageBackStack, VMLPageBase actPage)
         {
-            var VPageBackStack = new VPageBackStackInfoStack();
+            var vPageBackStack = new VPageBackStackInfoStack();
 
-            return _vmlMainBase.OnSetStack(VPageBackStack, actPage);
+            return _vmlMainBase.OnSetStack(vPageBackStack, actPage);
         }
         public override void OnRealizeClose(WizCloseState closedState)
         {
