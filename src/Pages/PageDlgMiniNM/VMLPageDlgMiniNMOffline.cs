@@ -139,7 +139,7 @@ namespace DlgManagerNS.Pages.PageDlgMiniNM
                     vm.SetStateYellow();
                 else
                 {
-                    if (e.Data.Value == false && e.Data.HasValue == true)
+                    if (e.Data.Value == false)
                         vm.SetStateOffline();
                 }
 
@@ -164,7 +164,7 @@ namespace DlgManagerNS.Pages.PageDlgMiniNM
 
         internal void OpenSettings()
         {
-            _PM.SetActivePage((int)(EDlgMiniNMView.Settings), false, true);
+            _PM.SetActivePage((int)EDlgMiniNMView.Settings, false, true);
         }
 
         internal void CloseMiniNM ()
@@ -190,7 +190,7 @@ namespace DlgManagerNS.Pages.PageDlgMiniNM
                 vm.SetStateYellow();
             else
             {
-                if (result.Value == false && result.HasValue == true)
+                if (result.Value == false)
                     vm.SetStateOffline();
             }
         }
