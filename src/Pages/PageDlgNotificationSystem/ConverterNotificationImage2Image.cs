@@ -167,29 +167,29 @@ namespace DlgManagerNS.Pages.PageDlgNotificationSystem
 	    /// </summary>
 	    public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            // This is entereg lazyly, this means we already have a NotificationIconType in value, can be null
-            var image = value as NotificationSystem.NotificationIconType?;
+            // This is entered lazily, this means we already have a NotificationIconType in value, can be null
+            var iconType = value as NotificationSystem.NotificationIconType?;
             // The as-cast to the nullable enum gives a value only for a boxed
             // NotificationIconType. A null binding source or an object of another type leaves it
             // empty, and the converter returns null, so the target shows no image at all rather
             // than the info fallback.
-            if (!image.HasValue)
+            if (!iconType.HasValue)
                 return null;
 
             // If null has been passed, use a specific image e.g. info_24.png, 
             // if Unknown was passed, no image is returned
-            if (image == NotificationSystem.NotificationIconType.DefaultPictureId)
+            if (iconType == NotificationSystem.NotificationIconType.DefaultPictureId)
                 return ImageLoaderExt.GetImageFromEnum(ImagesEnum.IMG24_INFO);
 
             // First try to load a custom image if there is one in our folder
-            if (image >= NotificationSystem.NotificationIconType.CustomImage)
+            if (iconType >= NotificationSystem.NotificationIconType.CustomImage)
             {
                 // The comparison uses the enum's underlying numbers, so every member whose value
                 // is at or above CustomImage counts as custom, CustomImage itself included; a
                 // member with a smaller number never reaches this lookup. The loader looks for a
                 // png named after the member and returns null when it gets no usable image from
                 // it.
-                var src = CustomImageLoader.GetCustomImage(image.Value);
+                var src = CustomImageLoader.GetCustomImage(iconType.Value);
                 // A null result is not final: the value falls through to the table, so a custom
                 // member that also has a table entry still shows that built-in image. For example,
                 // CustomImage looks for CustomImage.png; if that fails, it has no table entry
@@ -200,7 +200,7 @@ namespace DlgManagerNS.Pages.PageDlgNotificationSystem
             
             // Second if no custom image was loaded (e.g. because our folder entry was deleted)
             // try to fallback to one of the default images built in into this view.
-		    var drawingImage = GetImageFromNotificationIconType(image.Value);
+		    var drawingImage = GetImageFromNotificationIconType(iconType.Value);
             // Null here means the type has no table entry, which leaves the info image below as
             // the last fallback.
             if (drawingImage != null)
@@ -233,10 +233,10 @@ namespace DlgManagerNS.Pages.PageDlgNotificationSystem
         /// type. The nullable return carries "not mapped" as null, so no ImagesEnum value has to be
         /// reserved as a marker.
         /// </summary>
-        private ImagesEnum? GetImageEnumFromNotificationIconType(NotificationSystem.NotificationIconType image)
+        private ImagesEnum? GetImageEnumFromNotificationIconType(NotificationSystem.NotificationIconType iconType)
         {
             ImagesEnum imageEnum;
-            if (_notificationIconTypeToImagesEnum.TryGetValue(image, out imageEnum))
+            if (_notificationIconTypeToImagesEnum.TryGetValue(iconType, out imageEnum))
                 return imageEnum;
 
             return null;

@@ -22,16 +22,16 @@ namespace DlgManagerNS.Pages.PageDlgNotificationSystem
 
         private static string GetPathToCustomImage(string customImageFileName)
         {
-            string customImage = null;
+            string pathToCustomImage = null;
             try
             {
-                customImage = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+                pathToCustomImage = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                 // If the folder path is unavailable, it is returned as is and no file path is
                 // built.
-                if (string.IsNullOrEmpty(customImage))
-                    return customImage;
-                customImage = Path.Combine(customImage, _pushinfoDBIconsFolder);
-                customImage = Path.Combine(customImage, customImageFileName);
+                if (string.IsNullOrEmpty(pathToCustomImage))
+                    return pathToCustomImage;
+                pathToCustomImage = Path.Combine(pathToCustomImage, _pushinfoDBIconsFolder);
+                pathToCustomImage = Path.Combine(pathToCustomImage, customImageFileName);
             }
             catch (System.Security.SecurityException)
             {
@@ -39,7 +39,7 @@ namespace DlgManagerNS.Pages.PageDlgNotificationSystem
             catch (ArgumentException)
             {
             }
-            return customImage;
+            return pathToCustomImage;
         }
 
         /// <summary>
