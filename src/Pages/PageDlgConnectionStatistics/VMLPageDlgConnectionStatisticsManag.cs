@@ -58,15 +58,12 @@ namespace DlgManagerNS.Pages.PageDlgConnectionStatistics {
 		/// cancel and finish below, so every exit from this page takes the same path.
 		/// </summary>
 		public override bool ImformCmdReqApplyOK() {
-			_ = _para;
 			return base.ImformCmdReqCancel();
 		}
 		public override bool ImformCmdReqCancel() {
-            _ = _para;
             return base.ImformCmdReqCancel();
 		}
 		public override bool ImformCmdReqFinish() {
-			_ = _para;
 			return base.ImformCmdReqCancel();
 		}
 		public override bool OnRealizePageCMDDirectNavig(VMLPageBase actPage) {
